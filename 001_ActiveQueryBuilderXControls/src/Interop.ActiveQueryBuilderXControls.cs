@@ -1,0 +1,982 @@
+namespace ActiveQueryBuilderXControls
+{
+    /// <summary>
+    /// ClassInterfaceType.None gives COM no class interface for this type, so the control sees it
+    /// only through IActiveQueryBuilderXEvents, the interface it calls back on.
+    /// </summary>
+    [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
+    internal sealed class IActiveQueryBuilderXEvents_SinkHelper : IActiveQueryBuilderXEvents
+    {
+        public IActiveQueryBuilderXEvents_OnSQLChangedEventHandler m_OnSQLChangedDelegate;
+    
+        public IActiveQueryBuilderXEvents_OnFilterProcedureEventHandler m_OnFilterProcedureDelegate;
+    
+        public IActiveQueryBuilderXEvents_OnFilterViewEventHandler m_OnFilterViewDelegate;
+    
+        public IActiveQueryBuilderXEvents_OnFilterTableEventHandler m_OnFilterTableDelegate;
+    
+        public IActiveQueryBuilderXEvents_OnPaintEventHandler m_OnPaintDelegate;
+    
+        public IActiveQueryBuilderXEvents_OnKeyPressEventHandler m_OnKeyPressDelegate;
+    
+        public IActiveQueryBuilderXEvents_OnDeactivateEventHandler m_OnDeactivateDelegate;
+    
+        public IActiveQueryBuilderXEvents_OnDestroyEventHandler m_OnDestroyDelegate;
+    
+        public IActiveQueryBuilderXEvents_OnDblClickEventHandler m_OnDblClickDelegate;
+    
+        public IActiveQueryBuilderXEvents_OnCreateEventHandler m_OnCreateDelegate;
+    
+        public IActiveQueryBuilderXEvents_OnClickEventHandler m_OnClickDelegate;
+    
+        public IActiveQueryBuilderXEvents_OnActivateEventHandler m_OnActivateDelegate;
+    
+        /// <summary>
+        /// Cookie returned by Advise. It is 0 until the sink is connected and is the only key
+        /// Unadvise accepts for this sink.
+        /// </summary>
+        public int m_dwCookie;
+    
+        /// <summary>
+        /// A null check, not an empty event, guards each call, because most sinks have only one
+        /// delegate set.
+        /// </summary>
+        public void OnSQLChanged()
+        {
+            if (this.m_OnSQLChangedDelegate != null)
+            {
+                this.m_OnSQLChangedDelegate();
+            }
+        }
+    
+        /// <summary>
+        /// Include is passed by ref, so the handler can change it and the control reads the new
+        /// value when the call returns. With no handler it comes back unchanged.
+        /// </summary>
+        public void OnFilterProcedure(string Tag, ref bool Include)
+        {
+            if (this.m_OnFilterProcedureDelegate != null)
+            {
+                this.m_OnFilterProcedureDelegate(Tag, ref Include);
+            }
+        }
+    
+        /// <summary>
+        /// With no handler, Include returns to the control exactly as it was passed in.
+        /// </summary>
+        public void OnFilterView(string Tag, ref bool Include)
+        {
+            if (this.m_OnFilterViewDelegate != null)
+            {
+                this.m_OnFilterViewDelegate(Tag, ref Include);
+            }
+        }
+    
+        /// <summary>
+        /// With no handler, Include returns to the control exactly as it was passed in.
+        /// </summary>
+        public void OnFilterTable(string Tag, ref bool Include)
+        {
+            if (this.m_OnFilterTableDelegate != null)
+            {
+                this.m_OnFilterTableDelegate(Tag, ref Include);
+            }
+        }
+    
+        public void OnPaint()
+        {
+            if (this.m_OnPaintDelegate != null)
+            {
+                this.m_OnPaintDelegate();
+            }
+        }
+    
+        /// <summary>
+        /// KeyAscii is by ref, so a handler can replace the key code before the control reads it
+        /// back. With no handler it is returned as passed.
+        /// </summary>
+        public void OnKeyPress(ref short KeyAscii)
+        {
+            if (this.m_OnKeyPressDelegate != null)
+            {
+                this.m_OnKeyPressDelegate(ref KeyAscii);
+            }
+        }
+    
+        public void OnDeactivate()
+        {
+            if (this.m_OnDeactivateDelegate != null)
+            {
+                this.m_OnDeactivateDelegate();
+            }
+        }
+    
+        public void OnDestroy()
+        {
+            if (this.m_OnDestroyDelegate != null)
+            {
+                this.m_OnDestroyDelegate();
+            }
+        }
+    
+        public void OnDblClick()
+        {
+            if (this.m_OnDblClickDelegate != null)
+            {
+                this.m_OnDblClickDelegate();
+            }
+        }
+    
+        public void OnCreate()
+        {
+            if (this.m_OnCreateDelegate != null)
+            {
+                this.m_OnCreateDelegate();
+            }
+        }
+    
+        public void OnClick()
+        {
+            if (this.m_OnClickDelegate != null)
+            {
+                this.m_OnClickDelegate();
+            }
+        }
+    
+        public void OnActivate()
+        {
+            if (this.m_OnActivateDelegate != null)
+            {
+                this.m_OnActivateDelegate();
+            }
+        }
+    
+        /// <summary>
+        /// Every delegate starts null and the cookie starts at 0; add_* sets the cookie and a
+        /// single delegate after Advise succeeds.
+        /// </summary>
+        internal IActiveQueryBuilderXEvents_SinkHelper()
+            : base()
+        {
+            this.m_dwCookie = 0;
+            this.m_OnSQLChangedDelegate = null;
+            this.m_OnFilterProcedureDelegate = null;
+            this.m_OnFilterViewDelegate = null;
+            this.m_OnFilterTableDelegate = null;
+            this.m_OnPaintDelegate = null;
+            this.m_OnKeyPressDelegate = null;
+            this.m_OnDeactivateDelegate = null;
+            this.m_OnDestroyDelegate = null;
+            this.m_OnDblClickDelegate = null;
+            this.m_OnCreateDelegate = null;
+            this.m_OnClickDelegate = null;
+            this.m_OnActivateDelegate = null;
+        }
+    }
+
+    internal sealed partial class IActiveQueryBuilderXEvents_EventProvider : IActiveQueryBuilderXEvents_Event, System.IDisposable
+    {
+        /// <summary>
+        /// Set once by the constructor and kept for the provider's lifetime. Init may query it
+        /// again after every full unsubscribe.
+        /// </summary>
+        private System.Runtime.InteropServices.UCOMIConnectionPointContainer m_ConnectionPointContainer;
+    
+        /// <summary>
+        /// Holds one sink per live subscription, in the order added. It is null before the first
+        /// add and again after the last remove.
+        /// </summary>
+        private System.Collections.ArrayList m_aEventSinkHelpers;
+    
+        private System.Runtime.InteropServices.UCOMIConnectionPoint m_ConnectionPoint;
+    
+        /// <summary>
+        /// Asks the control's connection point container for the connection point of the event
+        /// source interface identified by this Guid. It also starts a fresh, empty sink list.
+        /// </summary>
+        private void Init()
+        {
+            System.Runtime.InteropServices.UCOMIConnectionPoint v_CP = null;
+            System.Guid v_ConnectionPointGuid = new System.Guid(new byte[] {34, 128, 166, 27, 170, 74, 100, 75, 140, 134, 239, 62, 144, 128, 74, 102});
+            // FindConnectionPoint takes the Guid by ref because of its COM signature; the value is
+            // not changed here.
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref v_ConnectionPointGuid, out v_CP);
+            this.m_ConnectionPoint = (System.Runtime.InteropServices.UCOMIConnectionPoint)v_CP;
+            this.m_aEventSinkHelpers = new System.Collections.ArrayList();
+        }
+    
+        public void add_OnSQLChanged(IActiveQueryBuilderXEvents_OnSQLChangedEventHandler handler)
+        {
+            // Locking on this makes Init, Advise and the list update one step for other add and
+            // remove calls on this provider.
+            lock (this)
+            {
+                // The connection point is looked up lazily, on the first subscription and again
+                // after the last one has been removed.
+                if (this.m_ConnectionPoint == null)
+                {
+                    this.Init();
+                }
+    
+                // Each subscription gets its own sink and its own Advise cookie. With N handlers
+                // the control holds N connections and calls every sink for every event; sinks
+                // whose delegate for that event is null ignore it.
+                IActiveQueryBuilderXEvents_SinkHelper v_EventSink = new IActiveQueryBuilderXEvents_SinkHelper();
+                int v_Cookie = 0;
+                // Advise runs before the sink is stored. If it throws, the list is left unchanged
+                // and nothing needs undoing.
+                this.m_ConnectionPoint.Advise(v_EventSink, out v_Cookie);
+                v_EventSink.m_dwCookie = v_Cookie;
+                v_EventSink.m_OnSQLChangedDelegate = handler;
+                // The list keeps the sink and its cookie reachable so the matching remove can find
+                // the cookie for Unadvise.
+                this.m_aEventSinkHelpers.Add(v_EventSink);
+            }
+        }
+    
+        public void remove_OnSQLChanged(IActiveQueryBuilderXEvents_OnSQLChangedEventHandler handler)
+        {
+            lock (this)
+            {
+                int v_NumEventSinks = this.m_aEventSinkHelpers.Count;
+                int v_Index = 0;
+                if (0 < v_NumEventSinks)
+                {
+                    do
+                    {
+                        IActiveQueryBuilderXEvents_SinkHelper v_EventSink = (IActiveQueryBuilderXEvents_SinkHelper)this.m_aEventSinkHelpers[v_Index];
+                        // Only sinks holding a delegate of this event type can match. Equals on
+                        // delegates compares target and method, so a new delegate built from the
+                        // same method also matches.
+                        if (v_EventSink.m_OnSQLChangedDelegate != null && v_EventSink.m_OnSQLChangedDelegate.Equals(handler))
+                        {
+                            // The sink leaves the list before Unadvise uses its cookie, so v_Index
+                            // is not advanced after this and the loop ends here.
+                            this.m_aEventSinkHelpers.RemoveAt(v_Index);
+                            this.m_ConnectionPoint.Unadvise(v_EventSink.m_dwCookie);
+                            // v_NumEventSinks is the count before removal, so 1 means the list is
+                            // now empty. Both fields are cleared so the next add runs Init again.
+                            if (v_NumEventSinks == 1)
+                            {
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
+                            }
+                            // Only the first match is removed. A handler added twice stays
+                            // connected once after a single remove. A null handler never matches,
+                            // so nothing changes.
+                            break;
+                        }
+    
+                        v_Index = v_Index + 1;
+                    }
+                    while (v_Index < v_NumEventSinks);
+                }
+            }
+        }
+    
+        /// <summary>
+        /// Same pattern as add_OnSQLChanged. One sink and one cookie are used per handler.
+        /// </summary>
+        public void add_OnFilterProcedure(IActiveQueryBuilderXEvents_OnFilterProcedureEventHandler handler)
+        {
+            lock (this)
+            {
+                if (this.m_ConnectionPoint == null)
+                {
+                    this.Init();
+                }
+    
+                IActiveQueryBuilderXEvents_SinkHelper v_EventSink = new IActiveQueryBuilderXEvents_SinkHelper();
+                int v_Cookie = 0;
+                this.m_ConnectionPoint.Advise(v_EventSink, out v_Cookie);
+                v_EventSink.m_dwCookie = v_Cookie;
+                v_EventSink.m_OnFilterProcedureDelegate = handler;
+                this.m_aEventSinkHelpers.Add(v_EventSink);
+            }
+        }
+    
+        /// <summary>
+        /// Same lookup as remove_OnSQLChanged: the first match only, and both fields are cleared
+        /// when the last sink goes.
+        /// </summary>
+        public void remove_OnFilterProcedure(IActiveQueryBuilderXEvents_OnFilterProcedureEventHandler handler)
+        {
+            lock (this)
+            {
+                int v_NumEventSinks = this.m_aEventSinkHelpers.Count;
+                int v_Index = 0;
+                if (0 < v_NumEventSinks)
+                {
+                    do
+                    {
+                        IActiveQueryBuilderXEvents_SinkHelper v_EventSink = (IActiveQueryBuilderXEvents_SinkHelper)this.m_aEventSinkHelpers[v_Index];
+                        if (v_EventSink.m_OnFilterProcedureDelegate != null && v_EventSink.m_OnFilterProcedureDelegate.Equals(handler))
+                        {
+                            this.m_aEventSinkHelpers.RemoveAt(v_Index);
+                            this.m_ConnectionPoint.Unadvise(v_EventSink.m_dwCookie);
+                            if (v_NumEventSinks == 1)
+                            {
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
+                            }
+                            break;
+                        }
+    
+                        v_Index = v_Index + 1;
+                    }
+                    while (v_Index < v_NumEventSinks);
+                }
+            }
+        }
+    
+        /// <summary>
+        /// Same pattern as add_OnSQLChanged. One sink and one cookie are used per handler.
+        /// </summary>
+        public void add_OnFilterView(IActiveQueryBuilderXEvents_OnFilterViewEventHandler handler)
+        {
+            lock (this)
+            {
+                if (this.m_ConnectionPoint == null)
+                {
+                    this.Init();
+                }
+    
+                IActiveQueryBuilderXEvents_SinkHelper v_EventSink = new IActiveQueryBuilderXEvents_SinkHelper();
+                int v_Cookie = 0;
+                this.m_ConnectionPoint.Advise(v_EventSink, out v_Cookie);
+                v_EventSink.m_dwCookie = v_Cookie;
+                v_EventSink.m_OnFilterViewDelegate = handler;
+                this.m_aEventSinkHelpers.Add(v_EventSink);
+            }
+        }
+    
+        /// <summary>
+        /// Same lookup as remove_OnSQLChanged: the first match only, and both fields are cleared
+        /// when the last sink goes.
+        /// </summary>
+        public void remove_OnFilterView(IActiveQueryBuilderXEvents_OnFilterViewEventHandler handler)
+        {
+            lock (this)
+            {
+                int v_NumEventSinks = this.m_aEventSinkHelpers.Count;
+                int v_Index = 0;
+                if (0 < v_NumEventSinks)
+                {
+                    do
+                    {
+                        IActiveQueryBuilderXEvents_SinkHelper v_EventSink = (IActiveQueryBuilderXEvents_SinkHelper)this.m_aEventSinkHelpers[v_Index];
+                        if (v_EventSink.m_OnFilterViewDelegate != null && v_EventSink.m_OnFilterViewDelegate.Equals(handler))
+                        {
+                            this.m_aEventSinkHelpers.RemoveAt(v_Index);
+                            this.m_ConnectionPoint.Unadvise(v_EventSink.m_dwCookie);
+                            if (v_NumEventSinks == 1)
+                            {
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
+                            }
+                            break;
+                        }
+    
+                        v_Index = v_Index + 1;
+                    }
+                    while (v_Index < v_NumEventSinks);
+                }
+            }
+        }
+    
+        /// <summary>
+        /// Same pattern as add_OnSQLChanged. One sink and one cookie are used per handler.
+        /// </summary>
+        public void add_OnFilterTable(IActiveQueryBuilderXEvents_OnFilterTableEventHandler handler)
+        {
+            lock (this)
+            {
+                if (this.m_ConnectionPoint == null)
+                {
+                    this.Init();
+                }
+    
+                IActiveQueryBuilderXEvents_SinkHelper v_EventSink = new IActiveQueryBuilderXEvents_SinkHelper();
+                int v_Cookie = 0;
+                this.m_ConnectionPoint.Advise(v_EventSink, out v_Cookie);
+                v_EventSink.m_dwCookie = v_Cookie;
+                v_EventSink.m_OnFilterTableDelegate = handler;
+                this.m_aEventSinkHelpers.Add(v_EventSink);
+            }
+        }
+    
+        /// <summary>
+        /// Same lookup as remove_OnSQLChanged: the first match only, and both fields are cleared
+        /// when the last sink goes.
+        /// </summary>
+        public void remove_OnFilterTable(IActiveQueryBuilderXEvents_OnFilterTableEventHandler handler)
+        {
+            lock (this)
+            {
+                int v_NumEventSinks = this.m_aEventSinkHelpers.Count;
+                int v_Index = 0;
+                if (0 < v_NumEventSinks)
+                {
+                    do
+                    {
+                        IActiveQueryBuilderXEvents_SinkHelper v_EventSink = (IActiveQueryBuilderXEvents_SinkHelper)this.m_aEventSinkHelpers[v_Index];
+                        if (v_EventSink.m_OnFilterTableDelegate != null && v_EventSink.m_OnFilterTableDelegate.Equals(handler))
+                        {
+                            this.m_aEventSinkHelpers.RemoveAt(v_Index);
+                            this.m_ConnectionPoint.Unadvise(v_EventSink.m_dwCookie);
+                            if (v_NumEventSinks == 1)
+                            {
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
+                            }
+                            break;
+                        }
+    
+                        v_Index = v_Index + 1;
+                    }
+                    while (v_Index < v_NumEventSinks);
+                }
+            }
+        }
+    
+        /// <summary>
+        /// Same pattern as add_OnSQLChanged. One sink and one cookie are used per handler.
+        /// </summary>
+        public void add_OnPaint(IActiveQueryBuilderXEvents_OnPaintEventHandler handler)
+        {
+            lock (this)
+            {
+                if (this.m_ConnectionPoint == null)
+                {
+                    this.Init();
+                }
+    
+                IActiveQueryBuilderXEvents_SinkHelper v_EventSink = new IActiveQueryBuilderXEvents_SinkHelper();
+                int v_Cookie = 0;
+                this.m_ConnectionPoint.Advise(v_EventSink, out v_Cookie);
+                v_EventSink.m_dwCookie = v_Cookie;
+                v_EventSink.m_OnPaintDelegate = handler;
+                this.m_aEventSinkHelpers.Add(v_EventSink);
+            }
+        }
+    
+        /// <summary>
+        /// Same lookup as remove_OnSQLChanged: the first match only, and both fields are cleared
+        /// when the last sink goes.
+        /// </summary>
+        public void remove_OnPaint(IActiveQueryBuilderXEvents_OnPaintEventHandler handler)
+        {
+            lock (this)
+            {
+                int v_NumEventSinks = this.m_aEventSinkHelpers.Count;
+                int v_Index = 0;
+                if (0 < v_NumEventSinks)
+                {
+                    do
+                    {
+                        IActiveQueryBuilderXEvents_SinkHelper v_EventSink = (IActiveQueryBuilderXEvents_SinkHelper)this.m_aEventSinkHelpers[v_Index];
+                        if (v_EventSink.m_OnPaintDelegate != null && v_EventSink.m_OnPaintDelegate.Equals(handler))
+                        {
+                            this.m_aEventSinkHelpers.RemoveAt(v_Index);
+                            this.m_ConnectionPoint.Unadvise(v_EventSink.m_dwCookie);
+                            if (v_NumEventSinks == 1)
+                            {
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
+                            }
+                            break;
+                        }
+    
+                        v_Index = v_Index + 1;
+                    }
+                    while (v_Index < v_NumEventSinks);
+                }
+            }
+        }
+    
+        /// <summary>
+        /// Same pattern as add_OnSQLChanged. One sink and one cookie are used per handler.
+        /// </summary>
+        public void add_OnKeyPress(IActiveQueryBuilderXEvents_OnKeyPressEventHandler handler)
+        {
+            lock (this)
+            {
+                if (this.m_ConnectionPoint == null)
+                {
+                    this.Init();
+                }
+    
+                IActiveQueryBuilderXEvents_SinkHelper v_EventSink = new IActiveQueryBuilderXEvents_SinkHelper();
+                int v_Cookie = 0;
+                this.m_ConnectionPoint.Advise(v_EventSink, out v_Cookie);
+                v_EventSink.m_dwCookie = v_Cookie;
+                v_EventSink.m_OnKeyPressDelegate = handler;
+                this.m_aEventSinkHelpers.Add(v_EventSink);
+            }
+        }
+    
+        /// <summary>
+        /// Same lookup as remove_OnSQLChanged: the first match only, and both fields are cleared
+        /// when the last sink goes.
+        /// </summary>
+        public void remove_OnKeyPress(IActiveQueryBuilderXEvents_OnKeyPressEventHandler handler)
+        {
+            lock (this)
+            {
+                int v_NumEventSinks = this.m_aEventSinkHelpers.Count;
+                int v_Index = 0;
+                if (0 < v_NumEventSinks)
+                {
+                    do
+                    {
+                        IActiveQueryBuilderXEvents_SinkHelper v_EventSink = (IActiveQueryBuilderXEvents_SinkHelper)this.m_aEventSinkHelpers[v_Index];
+                        if (v_EventSink.m_OnKeyPressDelegate != null && v_EventSink.m_OnKeyPressDelegate.Equals(handler))
+                        {
+                            this.m_aEventSinkHelpers.RemoveAt(v_Index);
+                            this.m_ConnectionPoint.Unadvise(v_EventSink.m_dwCookie);
+                            if (v_NumEventSinks == 1)
+                            {
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
+                            }
+                            break;
+                        }
+    
+                        v_Index = v_Index + 1;
+                    }
+                    while (v_Index < v_NumEventSinks);
+                }
+            }
+        }
+    
+        /// <summary>
+        /// Same pattern as add_OnSQLChanged. One sink and one cookie are used per handler.
+        /// </summary>
+        public void add_OnDeactivate(IActiveQueryBuilderXEvents_OnDeactivateEventHandler handler)
+        {
+            lock (this)
+            {
+                if (this.m_ConnectionPoint == null)
+                {
+                    this.Init();
+                }
+    
+                IActiveQueryBuilderXEvents_SinkHelper v_EventSink = new IActiveQueryBuilderXEvents_SinkHelper();
+                int v_Cookie = 0;
+                this.m_ConnectionPoint.Advise(v_EventSink, out v_Cookie);
+                v_EventSink.m_dwCookie = v_Cookie;
+                v_EventSink.m_OnDeactivateDelegate = handler;
+                this.m_aEventSinkHelpers.Add(v_EventSink);
+            }
+        }
+    
+        /// <summary>
+        /// Same lookup as remove_OnSQLChanged: the first match only, and both fields are cleared
+        /// when the last sink goes.
+        /// </summary>
+        public void remove_OnDeactivate(IActiveQueryBuilderXEvents_OnDeactivateEventHandler handler)
+        {
+            lock (this)
+            {
+                int v_NumEventSinks = this.m_aEventSinkHelpers.Count;
+                int v_Index = 0;
+                if (0 < v_NumEventSinks)
+                {
+                    do
+                    {
+                        IActiveQueryBuilderXEvents_SinkHelper v_EventSink = (IActiveQueryBuilderXEvents_SinkHelper)this.m_aEventSinkHelpers[v_Index];
+                        if (v_EventSink.m_OnDeactivateDelegate != null && v_EventSink.m_OnDeactivateDelegate.Equals(handler))
+                        {
+                            this.m_aEventSinkHelpers.RemoveAt(v_Index);
+                            this.m_ConnectionPoint.Unadvise(v_EventSink.m_dwCookie);
+                            if (v_NumEventSinks == 1)
+                            {
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
+                            }
+                            break;
+                        }
+    
+                        v_Index = v_Index + 1;
+                    }
+                    while (v_Index < v_NumEventSinks);
+                }
+            }
+        }
+    
+        /// <summary>
+        /// Same pattern as add_OnSQLChanged. One sink and one cookie are used per handler.
+        /// </summary>
+        public void add_OnDestroy(IActiveQueryBuilderXEvents_OnDestroyEventHandler handler)
+        {
+            lock (this)
+            {
+                if (this.m_ConnectionPoint == null)
+                {
+                    this.Init();
+                }
+    
+                IActiveQueryBuilderXEvents_SinkHelper v_EventSink = new IActiveQueryBuilderXEvents_SinkHelper();
+                int v_Cookie = 0;
+                this.m_ConnectionPoint.Advise(v_EventSink, out v_Cookie);
+                v_EventSink.m_dwCookie = v_Cookie;
+                v_EventSink.m_OnDestroyDelegate = handler;
+                this.m_aEventSinkHelpers.Add(v_EventSink);
+            }
+        }
+    
+        /// <summary>
+        /// Same lookup as remove_OnSQLChanged: the first match only, and both fields are cleared
+        /// when the last sink goes.
+        /// </summary>
+        public void remove_OnDestroy(IActiveQueryBuilderXEvents_OnDestroyEventHandler handler)
+        {
+            lock (this)
+            {
+                int v_NumEventSinks = this.m_aEventSinkHelpers.Count;
+                int v_Index = 0;
+                if (0 < v_NumEventSinks)
+                {
+                    do
+                    {
+                        IActiveQueryBuilderXEvents_SinkHelper v_EventSink = (IActiveQueryBuilderXEvents_SinkHelper)this.m_aEventSinkHelpers[v_Index];
+                        if (v_EventSink.m_OnDestroyDelegate != null && v_EventSink.m_OnDestroyDelegate.Equals(handler))
+                        {
+                            this.m_aEventSinkHelpers.RemoveAt(v_Index);
+                            this.m_ConnectionPoint.Unadvise(v_EventSink.m_dwCookie);
+                            if (v_NumEventSinks == 1)
+                            {
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
+                            }
+                            break;
+                        }
+    
+                        v_Index = v_Index + 1;
+                    }
+                    while (v_Index < v_NumEventSinks);
+                }
+            }
+        }
+    
+        /// <summary>
+        /// Same pattern as add_OnSQLChanged. One sink and one cookie are used per handler.
+        /// </summary>
+        public void add_OnDblClick(IActiveQueryBuilderXEvents_OnDblClickEventHandler handler)
+        {
+            lock (this)
+            {
+                if (this.m_ConnectionPoint == null)
+                {
+                    this.Init();
+                }
+    
+                IActiveQueryBuilderXEvents_SinkHelper v_EventSink = new IActiveQueryBuilderXEvents_SinkHelper();
+                int v_Cookie = 0;
+                this.m_ConnectionPoint.Advise(v_EventSink, out v_Cookie);
+                v_EventSink.m_dwCookie = v_Cookie;
+                v_EventSink.m_OnDblClickDelegate = handler;
+                this.m_aEventSinkHelpers.Add(v_EventSink);
+            }
+        }
+    
+        /// <summary>
+        /// Same lookup as remove_OnSQLChanged: the first match only, and both fields are cleared
+        /// when the last sink goes.
+        /// </summary>
+        public void remove_OnDblClick(IActiveQueryBuilderXEvents_OnDblClickEventHandler handler)
+        {
+            lock (this)
+            {
+                int v_NumEventSinks = this.m_aEventSinkHelpers.Count;
+                int v_Index = 0;
+                if (0 < v_NumEventSinks)
+                {
+                    do
+                    {
+                        IActiveQueryBuilderXEvents_SinkHelper v_EventSink = (IActiveQueryBuilderXEvents_SinkHelper)this.m_aEventSinkHelpers[v_Index];
+                        if (v_EventSink.m_OnDblClickDelegate != null && v_EventSink.m_OnDblClickDelegate.Equals(handler))
+                        {
+                            this.m_aEventSinkHelpers.RemoveAt(v_Index);
+                            this.m_ConnectionPoint.Unadvise(v_EventSink.m_dwCookie);
+                            if (v_NumEventSinks == 1)
+                            {
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
+                            }
+                            break;
+                        }
+    
+                        v_Index = v_Index + 1;
+                    }
+                    while (v_Index < v_NumEventSinks);
+                }
+            }
+        }
+    
+        /// <summary>
+        /// Same pattern as add_OnSQLChanged. One sink and one cookie are used per handler.
+        /// </summary>
+        public void add_OnCreate(IActiveQueryBuilderXEvents_OnCreateEventHandler handler)
+        {
+            lock (this)
+            {
+                if (this.m_ConnectionPoint == null)
+                {
+                    this.Init();
+                }
+    
+                IActiveQueryBuilderXEvents_SinkHelper v_EventSink = new IActiveQueryBuilderXEvents_SinkHelper();
+                int v_Cookie = 0;
+                this.m_ConnectionPoint.Advise(v_EventSink, out v_Cookie);
+                v_EventSink.m_dwCookie = v_Cookie;
+                v_EventSink.m_OnCreateDelegate = handler;
+                this.m_aEventSinkHelpers.Add(v_EventSink);
+            }
+        }
+    
+        /// <summary>
+        /// Same lookup as remove_OnSQLChanged: the first match only, and both fields are cleared
+        /// when the last sink goes.
+        /// </summary>
+        public void remove_OnCreate(IActiveQueryBuilderXEvents_OnCreateEventHandler handler)
+        {
+            lock (this)
+            {
+                int v_NumEventSinks = this.m_aEventSinkHelpers.Count;
+                int v_Index = 0;
+                if (0 < v_NumEventSinks)
+                {
+                    do
+                    {
+                        IActiveQueryBuilderXEvents_SinkHelper v_EventSink = (IActiveQueryBuilderXEvents_SinkHelper)this.m_aEventSinkHelpers[v_Index];
+                        if (v_EventSink.m_OnCreateDelegate != null && v_EventSink.m_OnCreateDelegate.Equals(handler))
+                        {
+                            this.m_aEventSinkHelpers.RemoveAt(v_Index);
+                            this.m_ConnectionPoint.Unadvise(v_EventSink.m_dwCookie);
+                            if (v_NumEventSinks == 1)
+                            {
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
+                            }
+                            break;
+                        }
+    
+                        v_Index = v_Index + 1;
+                    }
+                    while (v_Index < v_NumEventSinks);
+                }
+            }
+        }
+    
+        /// <summary>
+        /// Same pattern as add_OnSQLChanged. One sink and one cookie are used per handler.
+        /// </summary>
+        public void add_OnClick(IActiveQueryBuilderXEvents_OnClickEventHandler handler)
+        {
+            lock (this)
+            {
+                if (this.m_ConnectionPoint == null)
+                {
+                    this.Init();
+                }
+    
+                IActiveQueryBuilderXEvents_SinkHelper v_EventSink = new IActiveQueryBuilderXEvents_SinkHelper();
+                int v_Cookie = 0;
+                this.m_ConnectionPoint.Advise(v_EventSink, out v_Cookie);
+                v_EventSink.m_dwCookie = v_Cookie;
+                v_EventSink.m_OnClickDelegate = handler;
+                this.m_aEventSinkHelpers.Add(v_EventSink);
+            }
+        }
+    
+        /// <summary>
+        /// Same lookup as remove_OnSQLChanged: the first match only, and both fields are cleared
+        /// when the last sink goes.
+        /// </summary>
+        public void remove_OnClick(IActiveQueryBuilderXEvents_OnClickEventHandler handler)
+        {
+            lock (this)
+            {
+                int v_NumEventSinks = this.m_aEventSinkHelpers.Count;
+                int v_Index = 0;
+                if (0 < v_NumEventSinks)
+                {
+                    do
+                    {
+                        IActiveQueryBuilderXEvents_SinkHelper v_EventSink = (IActiveQueryBuilderXEvents_SinkHelper)this.m_aEventSinkHelpers[v_Index];
+                        if (v_EventSink.m_OnClickDelegate != null && v_EventSink.m_OnClickDelegate.Equals(handler))
+                        {
+                            this.m_aEventSinkHelpers.RemoveAt(v_Index);
+                            this.m_ConnectionPoint.Unadvise(v_EventSink.m_dwCookie);
+                            if (v_NumEventSinks == 1)
+                            {
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
+                            }
+                            break;
+                        }
+    
+                        v_Index = v_Index + 1;
+                    }
+                    while (v_Index < v_NumEventSinks);
+                }
+            }
+        }
+    
+        /// <summary>
+        /// Same pattern as add_OnSQLChanged. One sink and one cookie are used per handler.
+        /// </summary>
+        public void add_OnActivate(IActiveQueryBuilderXEvents_OnActivateEventHandler handler)
+        {
+            lock (this)
+            {
+                if (this.m_ConnectionPoint == null)
+                {
+                    this.Init();
+                }
+    
+                IActiveQueryBuilderXEvents_SinkHelper v_EventSink = new IActiveQueryBuilderXEvents_SinkHelper();
+                int v_Cookie = 0;
+                this.m_ConnectionPoint.Advise(v_EventSink, out v_Cookie);
+                v_EventSink.m_dwCookie = v_Cookie;
+                v_EventSink.m_OnActivateDelegate = handler;
+                this.m_aEventSinkHelpers.Add(v_EventSink);
+            }
+        }
+    
+        /// <summary>
+        /// Same lookup as remove_OnSQLChanged: the first match only, and both fields are cleared
+        /// when the last sink goes.
+        /// </summary>
+        public void remove_OnActivate(IActiveQueryBuilderXEvents_OnActivateEventHandler handler)
+        {
+            lock (this)
+            {
+                int v_NumEventSinks = this.m_aEventSinkHelpers.Count;
+                int v_Index = 0;
+                if (0 < v_NumEventSinks)
+                {
+                    do
+                    {
+                        IActiveQueryBuilderXEvents_SinkHelper v_EventSink = (IActiveQueryBuilderXEvents_SinkHelper)this.m_aEventSinkHelpers[v_Index];
+                        if (v_EventSink.m_OnActivateDelegate != null && v_EventSink.m_OnActivateDelegate.Equals(handler))
+                        {
+                            this.m_aEventSinkHelpers.RemoveAt(v_Index);
+                            this.m_ConnectionPoint.Unadvise(v_EventSink.m_dwCookie);
+                            if (v_NumEventSinks == 1)
+                            {
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
+                            }
+                            break;
+                        }
+    
+                        v_Index = v_Index + 1;
+                    }
+                    while (v_Index < v_NumEventSinks);
+                }
+            }
+        }
+    
+        /// <summary>
+        /// param1 must implement UCOMIConnectionPointContainer, or the cast throws
+        /// InvalidCastException. No connection is made until the first handler is added.
+        /// </summary>
+        public IActiveQueryBuilderXEvents_EventProvider(object param1)
+            : base()
+        {
+            this.m_ConnectionPointContainer = (System.Runtime.InteropServices.UCOMIConnectionPointContainer)param1;
+        }
+    
+        /// <summary>
+        /// Runs Finalize now and then tells the GC not to run it a second time when the object is
+        /// collected.
+        /// </summary>
+        public void Dispose()
+        {
+            this.Finalize();
+            System.GC.SuppressFinalize(this);
+        }
+    }
+
+    /// <summary>
+    /// ComImport with InternalCall externs has no managed bodies. The runtime creates the COM
+    /// object from the Guid below and forwards each call to it. The DispIds here must match the
+    /// ones on IActiveQueryBuilderX.
+    /// </summary>
+    [System.Runtime.InteropServices.ComImport()]
+    [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate | System.Runtime.InteropServices.TypeLibTypeFlags.FLicensed | System.Runtime.InteropServices.TypeLibTypeFlags.FControl)]
+    [System.Runtime.InteropServices.ComSourceInterfacesAttribute("ActiveQueryBuilderXControls.IActiveQueryBuilderXEvents\0\0")]
+    [System.Runtime.InteropServices.GuidAttribute("C4C9F1E5-2E72-4B58-BA61-6D63730FB7C8")]
+    public class ActiveQueryBuilderXClass : IActiveQueryBuilderX, ActiveQueryBuilderX, IActiveQueryBuilderXEvents_Event
+    {
+        /// <summary>
+        /// -552 is the standard OLE dispatch id for AboutBox, so hosts can call it without knowing
+        /// the control's own ids.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.InteropServices.DispIdAttribute(-552)]
+        public virtual extern void AboutBox();
+    
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.InteropServices.DispIdAttribute(217)]
+        public virtual extern void Connect();
+    
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.InteropServices.DispIdAttribute(218)]
+        public virtual extern void Disconnect();
+    
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.InteropServices.DispIdAttribute(221)]
+        public virtual extern void RefreshMetadata();
+    
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.InteropServices.DispIdAttribute(233)]
+        public virtual extern void EditProperties();
+    
+        /// <summary>
+        /// Returns the control's bool result as is; the marshaller converts it to and from the COM
+        /// boolean type.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.InteropServices.DispIdAttribute(234)]
+        public virtual extern bool EditConnectionString();
+    }
+
+    /// <summary>
+    /// The order of members in a ComImport interface fixes their vtable slots, and this interface
+    /// is dual. Keep this order and these DispIds the same as the control's own, or early-bound
+    /// calls reach the wrong method.
+    /// </summary>
+    [System.Runtime.InteropServices.ComImport()]
+    [System.Runtime.InteropServices.GuidAttribute("A736B8F4-1A78-481C-BE5D-F60497223D3D")]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
+    public interface IActiveQueryBuilderX
+    {
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.InteropServices.DispIdAttribute(-552)]
+        void AboutBox();
+    
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.InteropServices.DispIdAttribute(217)]
+        void Connect();
+    
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.InteropServices.DispIdAttribute(218)]
+        void Disconnect();
+    
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.InteropServices.DispIdAttribute(221)]
+        void RefreshMetadata();
+    
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.InteropServices.DispIdAttribute(233)]
+        void EditProperties();
+    
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.InteropServices.DispIdAttribute(234)]
+        bool EditConnectionString();
+    }
+}
