@@ -943,6 +943,30 @@ namespace ActiveQueryBuilderXControls
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(234)]
         public virtual extern bool EditConnectionString();
+    
+        public virtual extern event IActiveQueryBuilderXEvents_OnSQLChangedEventHandler OnSQLChanged;
+    
+        public virtual extern event IActiveQueryBuilderXEvents_OnFilterProcedureEventHandler OnFilterProcedure;
+    
+        public virtual extern event IActiveQueryBuilderXEvents_OnFilterViewEventHandler OnFilterView;
+    
+        public virtual extern event IActiveQueryBuilderXEvents_OnFilterTableEventHandler OnFilterTable;
+    
+        public virtual extern event IActiveQueryBuilderXEvents_OnPaintEventHandler OnPaint;
+    
+        public virtual extern event IActiveQueryBuilderXEvents_OnKeyPressEventHandler OnKeyPress;
+    
+        public virtual extern event IActiveQueryBuilderXEvents_OnDeactivateEventHandler OnDeactivate;
+    
+        public virtual extern event IActiveQueryBuilderXEvents_OnDestroyEventHandler OnDestroy;
+    
+        public virtual extern event IActiveQueryBuilderXEvents_OnDblClickEventHandler OnDblClick;
+    
+        public virtual extern event IActiveQueryBuilderXEvents_OnCreateEventHandler OnCreate;
+    
+        public virtual extern event IActiveQueryBuilderXEvents_OnClickEventHandler OnClick;
+    
+        public virtual extern event IActiveQueryBuilderXEvents_OnActivateEventHandler OnActivate;
     }
 
     /// <summary>
@@ -978,5 +1002,326 @@ namespace ActiveQueryBuilderXControls
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(234)]
         bool EditConnectionString();
+    }
+
+    public delegate void IActiveQueryBuilderXEvents_OnSQLChangedEventHandler();
+
+    public delegate void IActiveQueryBuilderXEvents_OnFilterProcedureEventHandler(string Tag, ref bool Include);
+
+    public delegate void IActiveQueryBuilderXEvents_OnFilterViewEventHandler(string Tag, ref bool Include);
+
+    public delegate void IActiveQueryBuilderXEvents_OnFilterTableEventHandler(string Tag, ref bool Include);
+
+    public delegate void IActiveQueryBuilderXEvents_OnPaintEventHandler();
+
+    public delegate void IActiveQueryBuilderXEvents_OnKeyPressEventHandler(ref short KeyAscii);
+
+    public delegate void IActiveQueryBuilderXEvents_OnDeactivateEventHandler();
+
+    public delegate void IActiveQueryBuilderXEvents_OnDestroyEventHandler();
+
+    public delegate void IActiveQueryBuilderXEvents_OnDblClickEventHandler();
+
+    public delegate void IActiveQueryBuilderXEvents_OnCreateEventHandler();
+
+    public delegate void IActiveQueryBuilderXEvents_OnClickEventHandler();
+
+    public delegate void IActiveQueryBuilderXEvents_OnActivateEventHandler();
+
+    /// <summary>
+    /// The control's event interface. The provider's Init looks up its connection point by this
+    /// Guid, and sinks are called through IDispatch with these DispIds.
+    /// </summary>
+    [System.Runtime.InteropServices.ComImport()]
+    [System.Runtime.InteropServices.GuidAttribute("1BA68022-4AAA-4B64-8C86-EF3E90804A66")]
+    [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
+    public interface IActiveQueryBuilderXEvents
+    {
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.InteropServices.DispIdAttribute(1)]
+        void OnSQLChanged();
+    
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.InteropServices.DispIdAttribute(2)]
+        void OnFilterProcedure(string Tag, ref bool Include);
+    
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.InteropServices.DispIdAttribute(3)]
+        void OnFilterView(string Tag, ref bool Include);
+    
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.InteropServices.DispIdAttribute(4)]
+        void OnFilterTable(string Tag, ref bool Include);
+    
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.InteropServices.DispIdAttribute(5)]
+        void OnPaint();
+    
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.InteropServices.DispIdAttribute(6)]
+        void OnKeyPress(ref short KeyAscii);
+    
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.InteropServices.DispIdAttribute(7)]
+        void OnDeactivate();
+    
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.InteropServices.DispIdAttribute(8)]
+        void OnDestroy();
+    
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.InteropServices.DispIdAttribute(9)]
+        void OnDblClick();
+    
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.InteropServices.DispIdAttribute(10)]
+        void OnCreate();
+    
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.InteropServices.DispIdAttribute(11)]
+        void OnClick();
+    
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.InteropServices.DispIdAttribute(12)]
+        void OnActivate();
+    }
+
+    /// <summary>
+    /// The runtime creates the provider named here, with the control as its argument, when a
+    /// caller adds a handler to one of these events on the control.
+    /// </summary>
+    [System.Runtime.InteropServices.ComEventInterfaceAttribute(typeof(IActiveQueryBuilderXEvents), typeof(IActiveQueryBuilderXEvents_EventProvider))]
+    public interface IActiveQueryBuilderXEvents_Event
+    {
+        event IActiveQueryBuilderXEvents_OnSQLChangedEventHandler OnSQLChanged;
+    
+        event IActiveQueryBuilderXEvents_OnFilterProcedureEventHandler OnFilterProcedure;
+    
+        event IActiveQueryBuilderXEvents_OnFilterViewEventHandler OnFilterView;
+    
+        event IActiveQueryBuilderXEvents_OnFilterTableEventHandler OnFilterTable;
+    
+        event IActiveQueryBuilderXEvents_OnPaintEventHandler OnPaint;
+    
+        event IActiveQueryBuilderXEvents_OnKeyPressEventHandler OnKeyPress;
+    
+        event IActiveQueryBuilderXEvents_OnDeactivateEventHandler OnDeactivate;
+    
+        event IActiveQueryBuilderXEvents_OnDestroyEventHandler OnDestroy;
+    
+        event IActiveQueryBuilderXEvents_OnDblClickEventHandler OnDblClick;
+    
+        event IActiveQueryBuilderXEvents_OnCreateEventHandler OnCreate;
+    
+        event IActiveQueryBuilderXEvents_OnClickEventHandler OnClick;
+    
+        event IActiveQueryBuilderXEvents_OnActivateEventHandler OnActivate;
+    }
+
+    /// <summary>
+    /// Lets callers write new ActiveQueryBuilderX(), which creates ActiveQueryBuilderXClass.
+    /// </summary>
+    [System.Runtime.InteropServices.ComImport()]
+    [System.Runtime.InteropServices.GuidAttribute("A736B8F4-1A78-481C-BE5D-F60497223D3D")]
+    [System.Runtime.InteropServices.CoClassAttribute(typeof(ActiveQueryBuilderXClass))]
+    public interface ActiveQueryBuilderX : IActiveQueryBuilderX, IActiveQueryBuilderXEvents_Event
+    {
+    }
+
+    /// <summary>
+    /// The public add_* and remove_* methods cannot implement the interface's events in C#, so
+    /// each event is implemented here and calls them.
+    /// </summary>
+    internal sealed partial class IActiveQueryBuilderXEvents_EventProvider
+    {
+        event IActiveQueryBuilderXEvents_OnSQLChangedEventHandler IActiveQueryBuilderXEvents_Event.OnSQLChanged
+        {
+            add
+            {
+                this.add_OnSQLChanged(value);
+            }
+    
+            remove
+            {
+                this.remove_OnSQLChanged(value);
+            }
+        }
+    
+        event IActiveQueryBuilderXEvents_OnFilterProcedureEventHandler IActiveQueryBuilderXEvents_Event.OnFilterProcedure
+        {
+            add
+            {
+                this.add_OnFilterProcedure(value);
+            }
+    
+            remove
+            {
+                this.remove_OnFilterProcedure(value);
+            }
+        }
+    
+        event IActiveQueryBuilderXEvents_OnFilterViewEventHandler IActiveQueryBuilderXEvents_Event.OnFilterView
+        {
+            add
+            {
+                this.add_OnFilterView(value);
+            }
+    
+            remove
+            {
+                this.remove_OnFilterView(value);
+            }
+        }
+    
+        event IActiveQueryBuilderXEvents_OnFilterTableEventHandler IActiveQueryBuilderXEvents_Event.OnFilterTable
+        {
+            add
+            {
+                this.add_OnFilterTable(value);
+            }
+    
+            remove
+            {
+                this.remove_OnFilterTable(value);
+            }
+        }
+    
+        event IActiveQueryBuilderXEvents_OnPaintEventHandler IActiveQueryBuilderXEvents_Event.OnPaint
+        {
+            add
+            {
+                this.add_OnPaint(value);
+            }
+    
+            remove
+            {
+                this.remove_OnPaint(value);
+            }
+        }
+    
+        event IActiveQueryBuilderXEvents_OnKeyPressEventHandler IActiveQueryBuilderXEvents_Event.OnKeyPress
+        {
+            add
+            {
+                this.add_OnKeyPress(value);
+            }
+    
+            remove
+            {
+                this.remove_OnKeyPress(value);
+            }
+        }
+    
+        event IActiveQueryBuilderXEvents_OnDeactivateEventHandler IActiveQueryBuilderXEvents_Event.OnDeactivate
+        {
+            add
+            {
+                this.add_OnDeactivate(value);
+            }
+    
+            remove
+            {
+                this.remove_OnDeactivate(value);
+            }
+        }
+    
+        event IActiveQueryBuilderXEvents_OnDestroyEventHandler IActiveQueryBuilderXEvents_Event.OnDestroy
+        {
+            add
+            {
+                this.add_OnDestroy(value);
+            }
+    
+            remove
+            {
+                this.remove_OnDestroy(value);
+            }
+        }
+    
+        event IActiveQueryBuilderXEvents_OnDblClickEventHandler IActiveQueryBuilderXEvents_Event.OnDblClick
+        {
+            add
+            {
+                this.add_OnDblClick(value);
+            }
+    
+            remove
+            {
+                this.remove_OnDblClick(value);
+            }
+        }
+    
+        event IActiveQueryBuilderXEvents_OnCreateEventHandler IActiveQueryBuilderXEvents_Event.OnCreate
+        {
+            add
+            {
+                this.add_OnCreate(value);
+            }
+    
+            remove
+            {
+                this.remove_OnCreate(value);
+            }
+        }
+    
+        event IActiveQueryBuilderXEvents_OnClickEventHandler IActiveQueryBuilderXEvents_Event.OnClick
+        {
+            add
+            {
+                this.add_OnClick(value);
+            }
+    
+            remove
+            {
+                this.remove_OnClick(value);
+            }
+        }
+    
+        event IActiveQueryBuilderXEvents_OnActivateEventHandler IActiveQueryBuilderXEvents_Event.OnActivate
+        {
+            add
+            {
+                this.add_OnActivate(value);
+            }
+    
+            remove
+            {
+                this.remove_OnActivate(value);
+            }
+        }
+    
+        /// <summary>
+        /// Called by Dispose. Unadvises every sink still connected, under the same lock as add and
+        /// remove, and lets no exception out. C# allows no call to a destructor, so this is a plain
+        /// method; the compiler's warning CS0465 is expected.
+        /// </summary>
+        public void Finalize()
+        {
+            lock (this)
+            {
+                try
+                {
+                    if (this.m_ConnectionPoint != null)
+                    {
+                        int v_NumEventSinks = this.m_aEventSinkHelpers.Count;
+                        int v_Index = 0;
+                        if (0 < v_NumEventSinks)
+                        {
+                            do
+                            {
+                                IActiveQueryBuilderXEvents_SinkHelper v_EventSink = (IActiveQueryBuilderXEvents_SinkHelper)this.m_aEventSinkHelpers[v_Index];
+                                this.m_ConnectionPoint.Unadvise(v_EventSink.m_dwCookie);
+                                v_Index = v_Index + 1;
+                            }
+                            while (v_Index < v_NumEventSinks);
+                        }
+                    }
+                }
+                catch (System.Exception)
+                {
+                }
+            }
+        }
     }
 }
