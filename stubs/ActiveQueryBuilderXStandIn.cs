@@ -1,0 +1,171 @@
+// Stand-in for the query builder ActiveX control. The control is a Windows COM server and there
+// is no COM here, so this plain class plays it: it is the control's connection point container
+// and its one connection point for IActiveQueryBuilderXEvents, and each of its event methods
+// raises that event on the advised sinks, as the control does when it fires an event.
+namespace Stubs
+{
+    using System.Collections.Generic;
+    using System.Runtime.InteropServices;
+    using ActiveQueryBuilderXControls;
+
+    public class ActiveQueryBuilderXStandIn : UCOMIConnectionPointContainer, UCOMIConnectionPoint, IActiveQueryBuilderXEvents
+    {
+        private const int CONNECT_E_NOCONNECTION = unchecked((int)0x80040200);
+
+        /// <summary>
+        /// Cookies grow with each Advise, so the sorted keys keep the sinks in the order advised.
+        /// </summary>
+        private SortedDictionary<int, IActiveQueryBuilderXEvents> sinks = new SortedDictionary<int, IActiveQueryBuilderXEvents>();
+
+        private int lastCookie;
+
+        public void FindConnectionPoint(ref System.Guid riid, out UCOMIConnectionPoint ppCP)
+        {
+            if (riid != typeof(IActiveQueryBuilderXEvents).GUID)
+            {
+                throw new COMException("No connection point for " + riid, CONNECT_E_NOCONNECTION);
+            }
+
+            ppCP = this;
+        }
+
+        public void Advise(object pUnkSink, out int pdwCookie)
+        {
+            this.lastCookie = this.lastCookie + 1;
+            this.sinks.Add(this.lastCookie, (IActiveQueryBuilderXEvents)pUnkSink);
+            pdwCookie = this.lastCookie;
+        }
+
+        public void Unadvise(int dwCookie)
+        {
+            if (!this.sinks.Remove(dwCookie))
+            {
+                throw new COMException("No connection for cookie " + dwCookie, CONNECT_E_NOCONNECTION);
+            }
+        }
+
+        public void EnumConnectionPoints(out UCOMIEnumConnectionPoints ppEnum)
+        {
+            throw new System.NotImplementedException();
+        }
+
+        public void GetConnectionInterface(out System.Guid pIID)
+        {
+            throw new System.NotImplementedException();
+        }
+
+        public void GetConnectionPointContainer(out UCOMIConnectionPointContainer ppCPC)
+        {
+            throw new System.NotImplementedException();
+        }
+
+        public void EnumConnections(out UCOMIEnumConnections ppEnum)
+        {
+            throw new System.NotImplementedException();
+        }
+
+        /// <summary>
+        /// A copy, so that a handler may add or remove handlers while an event is raised.
+        /// </summary>
+        private List<IActiveQueryBuilderXEvents> Sinks()
+        {
+            return new List<IActiveQueryBuilderXEvents>(this.sinks.Values);
+        }
+
+        public void OnSQLChanged()
+        {
+            foreach (IActiveQueryBuilderXEvents sink in this.Sinks())
+            {
+                sink.OnSQLChanged();
+            }
+        }
+
+        public void OnFilterProcedure(string Tag, ref bool Include)
+        {
+            foreach (IActiveQueryBuilderXEvents sink in this.Sinks())
+            {
+                sink.OnFilterProcedure(Tag, ref Include);
+            }
+        }
+
+        public void OnFilterView(string Tag, ref bool Include)
+        {
+            foreach (IActiveQueryBuilderXEvents sink in this.Sinks())
+            {
+                sink.OnFilterView(Tag, ref Include);
+            }
+        }
+
+        public void OnFilterTable(string Tag, ref bool Include)
+        {
+            foreach (IActiveQueryBuilderXEvents sink in this.Sinks())
+            {
+                sink.OnFilterTable(Tag, ref Include);
+            }
+        }
+
+        public void OnPaint()
+        {
+            foreach (IActiveQueryBuilderXEvents sink in this.Sinks())
+            {
+                sink.OnPaint();
+            }
+        }
+
+        public void OnKeyPress(ref short KeyAscii)
+        {
+            foreach (IActiveQueryBuilderXEvents sink in this.Sinks())
+            {
+                sink.OnKeyPress(ref KeyAscii);
+            }
+        }
+
+        public void OnDeactivate()
+        {
+            foreach (IActiveQueryBuilderXEvents sink in this.Sinks())
+            {
+                sink.OnDeactivate();
+            }
+        }
+
+        public void OnDestroy()
+        {
+            foreach (IActiveQueryBuilderXEvents sink in this.Sinks())
+            {
+                sink.OnDestroy();
+            }
+        }
+
+        public void OnDblClick()
+        {
+            foreach (IActiveQueryBuilderXEvents sink in this.Sinks())
+            {
+                sink.OnDblClick();
+            }
+        }
+
+        public void OnCreate()
+        {
+            foreach (IActiveQueryBuilderXEvents sink in this.Sinks())
+            {
+                sink.OnCreate();
+            }
+        }
+
+        public void OnClick()
+        {
+            foreach (IActiveQueryBuilderXEvents sink in this.Sinks())
+            {
+                sink.OnClick();
+            }
+        }
+
+        public void OnActivate()
+        {
+            foreach (IActiveQueryBuilderXEvents sink in this.Sinks())
+            {
+                sink.OnActivate();
+            }
+        }
+    }
+}
