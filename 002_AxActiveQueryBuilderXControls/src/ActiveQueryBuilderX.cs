@@ -164,4 +164,219 @@ namespace AxActiveQueryBuilderXControls
     public delegate void IActiveQueryBuilderXEvents_OnFilterViewEventHandler(object sender, IActiveQueryBuilderXEvents_OnFilterViewEvent e);
 
     public delegate void IActiveQueryBuilderXEvents_OnKeyPressEventHandler(object sender, IActiveQueryBuilderXEvents_OnKeyPressEvent e);
+
+    /// <summary>
+    /// Hosts the control on a form. AttachInterfaces keeps the control's interface in ocx, and
+    /// CreateSink connects a multicaster that raises the control's events as the events below.
+    /// </summary>
+    [System.Windows.Forms.AxHost.ClsidAttribute("{c4c9f1e5-2e72-4b58-ba61-6d63730fb7c8}")]
+    public class AxActiveQueryBuilderX : System.Windows.Forms.AxHost
+    {
+        private ActiveQueryBuilderXControls.IActiveQueryBuilderX ocx;
+
+        private AxActiveQueryBuilderXEventMulticaster eventMulticaster;
+
+        private System.Windows.Forms.AxHost.ConnectionPointCookie cookie;
+
+        public AxActiveQueryBuilderX()
+            : base("c4c9f1e5-2e72-4b58-ba61-6d63730fb7c8")
+        {
+        }
+
+        public event System.EventHandler OnSQLChanged;
+
+        public event IActiveQueryBuilderXEvents_OnFilterProcedureEventHandler OnFilterProcedure;
+
+        public event IActiveQueryBuilderXEvents_OnFilterViewEventHandler OnFilterView;
+
+        public event IActiveQueryBuilderXEvents_OnFilterTableEventHandler OnFilterTable;
+
+        public new event System.EventHandler OnPaint;
+
+        public new event IActiveQueryBuilderXEvents_OnKeyPressEventHandler OnKeyPress;
+
+        public event System.EventHandler OnDeactivate;
+
+        public event System.EventHandler OnDestroy;
+
+        public event System.EventHandler OnDblClick;
+
+        public event System.EventHandler OnCreate;
+
+        public new event System.EventHandler OnClick;
+
+        public event System.EventHandler OnActivate;
+
+        public virtual void AboutBox()
+        {
+            if (this.ocx == null)
+            {
+                throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("AboutBox", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
+            }
+
+            this.ocx.AboutBox();
+        }
+
+        public virtual void Connect()
+        {
+            if (this.ocx == null)
+            {
+                throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Connect", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
+            }
+
+            this.ocx.Connect();
+        }
+
+        public virtual void Disconnect()
+        {
+            if (this.ocx == null)
+            {
+                throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Disconnect", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
+            }
+
+            this.ocx.Disconnect();
+        }
+
+        public virtual void RefreshMetadata()
+        {
+            if (this.ocx == null)
+            {
+                throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("RefreshMetadata", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
+            }
+
+            this.ocx.RefreshMetadata();
+        }
+
+        public virtual void EditProperties()
+        {
+            if (this.ocx == null)
+            {
+                throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("EditProperties", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
+            }
+
+            this.ocx.EditProperties();
+        }
+
+        public virtual bool EditConnectionString()
+        {
+            if (this.ocx == null)
+            {
+                throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("EditConnectionString", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
+            }
+
+            return this.ocx.EditConnectionString();
+        }
+
+        protected override void CreateSink()
+        {
+            this.eventMulticaster = new AxActiveQueryBuilderXEventMulticaster(this);
+            this.cookie = new System.Windows.Forms.AxHost.ConnectionPointCookie(this.ocx, this.eventMulticaster, typeof(ActiveQueryBuilderXControls.IActiveQueryBuilderXEvents));
+        }
+
+        protected override void DetachSink()
+        {
+            this.cookie.Disconnect();
+        }
+
+        protected override void AttachInterfaces()
+        {
+            this.ocx = (ActiveQueryBuilderXControls.IActiveQueryBuilderX)this.GetOcx();
+        }
+
+        internal void RaiseOnOnSQLChanged(object sender, System.EventArgs e)
+        {
+            if (this.OnSQLChanged != null)
+            {
+                this.OnSQLChanged(sender, e);
+            }
+        }
+
+        internal void RaiseOnOnFilterProcedure(object sender, IActiveQueryBuilderXEvents_OnFilterProcedureEvent e)
+        {
+            if (this.OnFilterProcedure != null)
+            {
+                this.OnFilterProcedure(sender, e);
+            }
+        }
+
+        internal void RaiseOnOnFilterView(object sender, IActiveQueryBuilderXEvents_OnFilterViewEvent e)
+        {
+            if (this.OnFilterView != null)
+            {
+                this.OnFilterView(sender, e);
+            }
+        }
+
+        internal void RaiseOnOnFilterTable(object sender, IActiveQueryBuilderXEvents_OnFilterTableEvent e)
+        {
+            if (this.OnFilterTable != null)
+            {
+                this.OnFilterTable(sender, e);
+            }
+        }
+
+        internal void RaiseOnOnPaint(object sender, System.EventArgs e)
+        {
+            if (this.OnPaint != null)
+            {
+                this.OnPaint(sender, e);
+            }
+        }
+
+        internal void RaiseOnOnKeyPress(object sender, IActiveQueryBuilderXEvents_OnKeyPressEvent e)
+        {
+            if (this.OnKeyPress != null)
+            {
+                this.OnKeyPress(sender, e);
+            }
+        }
+
+        internal void RaiseOnOnDeactivate(object sender, System.EventArgs e)
+        {
+            if (this.OnDeactivate != null)
+            {
+                this.OnDeactivate(sender, e);
+            }
+        }
+
+        internal void RaiseOnOnDestroy(object sender, System.EventArgs e)
+        {
+            if (this.OnDestroy != null)
+            {
+                this.OnDestroy(sender, e);
+            }
+        }
+
+        internal void RaiseOnOnDblClick(object sender, System.EventArgs e)
+        {
+            if (this.OnDblClick != null)
+            {
+                this.OnDblClick(sender, e);
+            }
+        }
+
+        internal void RaiseOnOnCreate(object sender, System.EventArgs e)
+        {
+            if (this.OnCreate != null)
+            {
+                this.OnCreate(sender, e);
+            }
+        }
+
+        internal void RaiseOnOnClick(object sender, System.EventArgs e)
+        {
+            if (this.OnClick != null)
+            {
+                this.OnClick(sender, e);
+            }
+        }
+
+        internal void RaiseOnOnActivate(object sender, System.EventArgs e)
+        {
+            if (this.OnActivate != null)
+            {
+                this.OnActivate(sender, e);
+            }
+        }
+    }
 }
