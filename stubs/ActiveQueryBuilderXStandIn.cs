@@ -1,14 +1,15 @@
 // Stand-in for the query builder ActiveX control. The control is a Windows COM server and there
 // is no COM here, so this plain class plays it: it is the control's connection point container
 // and its one connection point for IActiveQueryBuilderXEvents, and each of its event methods
-// raises that event on the advised sinks, as the control does when it fires an event.
+// raises that event on the advised sinks, as the control does when it fires an event. As
+// IActiveQueryBuilderX it has no database and shows no dialog: each method records its name.
 namespace Stubs
 {
     using System.Collections.Generic;
     using System.Runtime.InteropServices;
     using ActiveQueryBuilderXControls;
 
-    public class ActiveQueryBuilderXStandIn : UCOMIConnectionPointContainer, UCOMIConnectionPoint, IActiveQueryBuilderXEvents
+    public class ActiveQueryBuilderXStandIn : UCOMIConnectionPointContainer, UCOMIConnectionPoint, IActiveQueryBuilderXEvents, IActiveQueryBuilderX
     {
         private const int CONNECT_E_NOCONNECTION = unchecked((int)0x80040200);
 
@@ -18,6 +19,11 @@ namespace Stubs
         private SortedDictionary<int, IActiveQueryBuilderXEvents> sinks = new SortedDictionary<int, IActiveQueryBuilderXEvents>();
 
         private int lastCookie;
+
+        /// <summary>
+        /// The names of the IActiveQueryBuilderX methods called, in order.
+        /// </summary>
+        public List<string> Calls = new List<string>();
 
         public void FindConnectionPoint(ref System.Guid riid, out UCOMIConnectionPoint ppCP)
         {
@@ -166,6 +172,40 @@ namespace Stubs
             {
                 sink.OnActivate();
             }
+        }
+
+        public void AboutBox()
+        {
+            this.Calls.Add("AboutBox");
+        }
+
+        public void Connect()
+        {
+            this.Calls.Add("Connect");
+        }
+
+        public void Disconnect()
+        {
+            this.Calls.Add("Disconnect");
+        }
+
+        public void RefreshMetadata()
+        {
+            this.Calls.Add("RefreshMetadata");
+        }
+
+        public void EditProperties()
+        {
+            this.Calls.Add("EditProperties");
+        }
+
+        /// <summary>
+        /// Returns false: nothing was edited.
+        /// </summary>
+        public bool EditConnectionString()
+        {
+            this.Calls.Add("EditConnectionString");
+            return false;
         }
     }
 }
