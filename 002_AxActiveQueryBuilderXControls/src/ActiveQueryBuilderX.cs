@@ -174,8 +174,6 @@ namespace AxActiveQueryBuilderXControls
     {
         private ActiveQueryBuilderXControls.IActiveQueryBuilderX ocx;
 
-        private AxActiveQueryBuilderXEventMulticaster eventMulticaster;
-
         private System.Windows.Forms.AxHost.ConnectionPointCookie cookie;
 
         public AxActiveQueryBuilderX()
@@ -269,8 +267,7 @@ namespace AxActiveQueryBuilderXControls
 
         protected override void CreateSink()
         {
-            this.eventMulticaster = new AxActiveQueryBuilderXEventMulticaster(this);
-            this.cookie = new System.Windows.Forms.AxHost.ConnectionPointCookie(this.ocx, this.eventMulticaster, typeof(ActiveQueryBuilderXControls.IActiveQueryBuilderXEvents));
+            this.cookie = new System.Windows.Forms.AxHost.ConnectionPointCookie(this.ocx, new AxActiveQueryBuilderXEventMulticaster(this), typeof(ActiveQueryBuilderXControls.IActiveQueryBuilderXEvents));
         }
 
         protected override void DetachSink()
