@@ -70,17 +70,9 @@ namespace Stubs
             throw new System.NotImplementedException();
         }
 
-        /// <summary>
-        /// A copy, so that a handler may add or remove handlers while an event is raised.
-        /// </summary>
-        private List<IActiveQueryBuilderXEvents> Sinks()
-        {
-            return new List<IActiveQueryBuilderXEvents>(this.sinks.Values);
-        }
-
         public void OnSQLChanged()
         {
-            foreach (IActiveQueryBuilderXEvents sink in this.Sinks())
+            foreach (IActiveQueryBuilderXEvents sink in this.sinks.Values)
             {
                 sink.OnSQLChanged();
             }
@@ -88,7 +80,7 @@ namespace Stubs
 
         public void OnFilterProcedure(string Tag, ref bool Include)
         {
-            foreach (IActiveQueryBuilderXEvents sink in this.Sinks())
+            foreach (IActiveQueryBuilderXEvents sink in this.sinks.Values)
             {
                 sink.OnFilterProcedure(Tag, ref Include);
             }
@@ -96,7 +88,7 @@ namespace Stubs
 
         public void OnFilterView(string Tag, ref bool Include)
         {
-            foreach (IActiveQueryBuilderXEvents sink in this.Sinks())
+            foreach (IActiveQueryBuilderXEvents sink in this.sinks.Values)
             {
                 sink.OnFilterView(Tag, ref Include);
             }
@@ -104,7 +96,7 @@ namespace Stubs
 
         public void OnFilterTable(string Tag, ref bool Include)
         {
-            foreach (IActiveQueryBuilderXEvents sink in this.Sinks())
+            foreach (IActiveQueryBuilderXEvents sink in this.sinks.Values)
             {
                 sink.OnFilterTable(Tag, ref Include);
             }
@@ -112,7 +104,7 @@ namespace Stubs
 
         public void OnPaint()
         {
-            foreach (IActiveQueryBuilderXEvents sink in this.Sinks())
+            foreach (IActiveQueryBuilderXEvents sink in this.sinks.Values)
             {
                 sink.OnPaint();
             }
@@ -120,7 +112,7 @@ namespace Stubs
 
         public void OnKeyPress(ref short KeyAscii)
         {
-            foreach (IActiveQueryBuilderXEvents sink in this.Sinks())
+            foreach (IActiveQueryBuilderXEvents sink in this.sinks.Values)
             {
                 sink.OnKeyPress(ref KeyAscii);
             }
@@ -128,7 +120,7 @@ namespace Stubs
 
         public void OnDeactivate()
         {
-            foreach (IActiveQueryBuilderXEvents sink in this.Sinks())
+            foreach (IActiveQueryBuilderXEvents sink in this.sinks.Values)
             {
                 sink.OnDeactivate();
             }
@@ -136,7 +128,7 @@ namespace Stubs
 
         public void OnDestroy()
         {
-            foreach (IActiveQueryBuilderXEvents sink in this.Sinks())
+            foreach (IActiveQueryBuilderXEvents sink in this.sinks.Values)
             {
                 sink.OnDestroy();
             }
@@ -144,7 +136,7 @@ namespace Stubs
 
         public void OnDblClick()
         {
-            foreach (IActiveQueryBuilderXEvents sink in this.Sinks())
+            foreach (IActiveQueryBuilderXEvents sink in this.sinks.Values)
             {
                 sink.OnDblClick();
             }
@@ -152,7 +144,7 @@ namespace Stubs
 
         public void OnCreate()
         {
-            foreach (IActiveQueryBuilderXEvents sink in this.Sinks())
+            foreach (IActiveQueryBuilderXEvents sink in this.sinks.Values)
             {
                 sink.OnCreate();
             }
@@ -160,7 +152,7 @@ namespace Stubs
 
         public void OnClick()
         {
-            foreach (IActiveQueryBuilderXEvents sink in this.Sinks())
+            foreach (IActiveQueryBuilderXEvents sink in this.sinks.Values)
             {
                 sink.OnClick();
             }
@@ -168,7 +160,7 @@ namespace Stubs
 
         public void OnActivate()
         {
-            foreach (IActiveQueryBuilderXEvents sink in this.Sinks())
+            foreach (IActiveQueryBuilderXEvents sink in this.sinks.Values)
             {
                 sink.OnActivate();
             }
