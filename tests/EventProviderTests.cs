@@ -97,6 +97,7 @@ namespace Tests
             IActiveQueryBuilderXEvents_OnPaintEventHandler paint = () => painted++;
             events.OnPaint += paint;
             events.OnPaint -= paint;
+            events.OnPaint -= paint;
             control.OnPaint();
             Assert.Equal(0, painted);
 

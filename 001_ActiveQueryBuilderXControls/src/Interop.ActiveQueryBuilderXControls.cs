@@ -238,7 +238,9 @@ namespace ActiveQueryBuilderXControls
         {
             lock (this)
             {
-                int v_NumEventSinks = this.m_aEventSinkHelpers.Count;
+                // Before the first add and after the last remove there is no sink list, and so
+                // nothing to remove.
+                int v_NumEventSinks = this.m_aEventSinkHelpers != null ? this.m_aEventSinkHelpers.Count : 0;
                 int v_Index = 0;
                 if (0 < v_NumEventSinks)
                 {
@@ -303,7 +305,7 @@ namespace ActiveQueryBuilderXControls
         {
             lock (this)
             {
-                int v_NumEventSinks = this.m_aEventSinkHelpers.Count;
+                int v_NumEventSinks = this.m_aEventSinkHelpers != null ? this.m_aEventSinkHelpers.Count : 0;
                 int v_Index = 0;
                 if (0 < v_NumEventSinks)
                 {
@@ -358,7 +360,7 @@ namespace ActiveQueryBuilderXControls
         {
             lock (this)
             {
-                int v_NumEventSinks = this.m_aEventSinkHelpers.Count;
+                int v_NumEventSinks = this.m_aEventSinkHelpers != null ? this.m_aEventSinkHelpers.Count : 0;
                 int v_Index = 0;
                 if (0 < v_NumEventSinks)
                 {
@@ -413,7 +415,7 @@ namespace ActiveQueryBuilderXControls
         {
             lock (this)
             {
-                int v_NumEventSinks = this.m_aEventSinkHelpers.Count;
+                int v_NumEventSinks = this.m_aEventSinkHelpers != null ? this.m_aEventSinkHelpers.Count : 0;
                 int v_Index = 0;
                 if (0 < v_NumEventSinks)
                 {
@@ -468,7 +470,7 @@ namespace ActiveQueryBuilderXControls
         {
             lock (this)
             {
-                int v_NumEventSinks = this.m_aEventSinkHelpers.Count;
+                int v_NumEventSinks = this.m_aEventSinkHelpers != null ? this.m_aEventSinkHelpers.Count : 0;
                 int v_Index = 0;
                 if (0 < v_NumEventSinks)
                 {
@@ -523,7 +525,7 @@ namespace ActiveQueryBuilderXControls
         {
             lock (this)
             {
-                int v_NumEventSinks = this.m_aEventSinkHelpers.Count;
+                int v_NumEventSinks = this.m_aEventSinkHelpers != null ? this.m_aEventSinkHelpers.Count : 0;
                 int v_Index = 0;
                 if (0 < v_NumEventSinks)
                 {
@@ -578,7 +580,7 @@ namespace ActiveQueryBuilderXControls
         {
             lock (this)
             {
-                int v_NumEventSinks = this.m_aEventSinkHelpers.Count;
+                int v_NumEventSinks = this.m_aEventSinkHelpers != null ? this.m_aEventSinkHelpers.Count : 0;
                 int v_Index = 0;
                 if (0 < v_NumEventSinks)
                 {
@@ -633,7 +635,7 @@ namespace ActiveQueryBuilderXControls
         {
             lock (this)
             {
-                int v_NumEventSinks = this.m_aEventSinkHelpers.Count;
+                int v_NumEventSinks = this.m_aEventSinkHelpers != null ? this.m_aEventSinkHelpers.Count : 0;
                 int v_Index = 0;
                 if (0 < v_NumEventSinks)
                 {
@@ -688,7 +690,7 @@ namespace ActiveQueryBuilderXControls
         {
             lock (this)
             {
-                int v_NumEventSinks = this.m_aEventSinkHelpers.Count;
+                int v_NumEventSinks = this.m_aEventSinkHelpers != null ? this.m_aEventSinkHelpers.Count : 0;
                 int v_Index = 0;
                 if (0 < v_NumEventSinks)
                 {
@@ -743,7 +745,7 @@ namespace ActiveQueryBuilderXControls
         {
             lock (this)
             {
-                int v_NumEventSinks = this.m_aEventSinkHelpers.Count;
+                int v_NumEventSinks = this.m_aEventSinkHelpers != null ? this.m_aEventSinkHelpers.Count : 0;
                 int v_Index = 0;
                 if (0 < v_NumEventSinks)
                 {
@@ -798,7 +800,7 @@ namespace ActiveQueryBuilderXControls
         {
             lock (this)
             {
-                int v_NumEventSinks = this.m_aEventSinkHelpers.Count;
+                int v_NumEventSinks = this.m_aEventSinkHelpers != null ? this.m_aEventSinkHelpers.Count : 0;
                 int v_Index = 0;
                 if (0 < v_NumEventSinks)
                 {
@@ -853,7 +855,7 @@ namespace ActiveQueryBuilderXControls
         {
             lock (this)
             {
-                int v_NumEventSinks = this.m_aEventSinkHelpers.Count;
+                int v_NumEventSinks = this.m_aEventSinkHelpers != null ? this.m_aEventSinkHelpers.Count : 0;
                 int v_Index = 0;
                 if (0 < v_NumEventSinks)
                 {
