@@ -70,9 +70,13 @@ namespace Stubs
             throw new System.NotImplementedException();
         }
 
+        /// <summary>
+        /// Each event is raised over a copy of the sinks, so that a handler may add or remove
+        /// handlers while it runs.
+        /// </summary>
         public void OnSQLChanged()
         {
-            foreach (IActiveQueryBuilderXEvents sink in this.sinks.Values)
+            foreach (IActiveQueryBuilderXEvents sink in new List<IActiveQueryBuilderXEvents>(this.sinks.Values))
             {
                 sink.OnSQLChanged();
             }
@@ -80,7 +84,7 @@ namespace Stubs
 
         public void OnFilterProcedure(string Tag, ref bool Include)
         {
-            foreach (IActiveQueryBuilderXEvents sink in this.sinks.Values)
+            foreach (IActiveQueryBuilderXEvents sink in new List<IActiveQueryBuilderXEvents>(this.sinks.Values))
             {
                 sink.OnFilterProcedure(Tag, ref Include);
             }
@@ -88,7 +92,7 @@ namespace Stubs
 
         public void OnFilterView(string Tag, ref bool Include)
         {
-            foreach (IActiveQueryBuilderXEvents sink in this.sinks.Values)
+            foreach (IActiveQueryBuilderXEvents sink in new List<IActiveQueryBuilderXEvents>(this.sinks.Values))
             {
                 sink.OnFilterView(Tag, ref Include);
             }
@@ -96,7 +100,7 @@ namespace Stubs
 
         public void OnFilterTable(string Tag, ref bool Include)
         {
-            foreach (IActiveQueryBuilderXEvents sink in this.sinks.Values)
+            foreach (IActiveQueryBuilderXEvents sink in new List<IActiveQueryBuilderXEvents>(this.sinks.Values))
             {
                 sink.OnFilterTable(Tag, ref Include);
             }
@@ -104,7 +108,7 @@ namespace Stubs
 
         public void OnPaint()
         {
-            foreach (IActiveQueryBuilderXEvents sink in this.sinks.Values)
+            foreach (IActiveQueryBuilderXEvents sink in new List<IActiveQueryBuilderXEvents>(this.sinks.Values))
             {
                 sink.OnPaint();
             }
@@ -112,7 +116,7 @@ namespace Stubs
 
         public void OnKeyPress(ref short KeyAscii)
         {
-            foreach (IActiveQueryBuilderXEvents sink in this.sinks.Values)
+            foreach (IActiveQueryBuilderXEvents sink in new List<IActiveQueryBuilderXEvents>(this.sinks.Values))
             {
                 sink.OnKeyPress(ref KeyAscii);
             }
@@ -120,7 +124,7 @@ namespace Stubs
 
         public void OnDeactivate()
         {
-            foreach (IActiveQueryBuilderXEvents sink in this.sinks.Values)
+            foreach (IActiveQueryBuilderXEvents sink in new List<IActiveQueryBuilderXEvents>(this.sinks.Values))
             {
                 sink.OnDeactivate();
             }
@@ -128,7 +132,7 @@ namespace Stubs
 
         public void OnDestroy()
         {
-            foreach (IActiveQueryBuilderXEvents sink in this.sinks.Values)
+            foreach (IActiveQueryBuilderXEvents sink in new List<IActiveQueryBuilderXEvents>(this.sinks.Values))
             {
                 sink.OnDestroy();
             }
@@ -136,7 +140,7 @@ namespace Stubs
 
         public void OnDblClick()
         {
-            foreach (IActiveQueryBuilderXEvents sink in this.sinks.Values)
+            foreach (IActiveQueryBuilderXEvents sink in new List<IActiveQueryBuilderXEvents>(this.sinks.Values))
             {
                 sink.OnDblClick();
             }
@@ -144,7 +148,7 @@ namespace Stubs
 
         public void OnCreate()
         {
-            foreach (IActiveQueryBuilderXEvents sink in this.sinks.Values)
+            foreach (IActiveQueryBuilderXEvents sink in new List<IActiveQueryBuilderXEvents>(this.sinks.Values))
             {
                 sink.OnCreate();
             }
@@ -152,7 +156,7 @@ namespace Stubs
 
         public void OnClick()
         {
-            foreach (IActiveQueryBuilderXEvents sink in this.sinks.Values)
+            foreach (IActiveQueryBuilderXEvents sink in new List<IActiveQueryBuilderXEvents>(this.sinks.Values))
             {
                 sink.OnClick();
             }
@@ -160,7 +164,7 @@ namespace Stubs
 
         public void OnActivate()
         {
-            foreach (IActiveQueryBuilderXEvents sink in this.sinks.Values)
+            foreach (IActiveQueryBuilderXEvents sink in new List<IActiveQueryBuilderXEvents>(this.sinks.Values))
             {
                 sink.OnActivate();
             }

@@ -86,6 +86,16 @@ namespace Tests
             Assert.Equal(1, hidden);
             Assert.Equal(2, shown);
             Assert.True(include);
+
+            IActiveQueryBuilderXEvents_OnFilterViewEventHandler once = null;
+            once = (string Tag, ref bool Include) => { events.OnFilterView -= once; Include = false; };
+            events.OnFilterView += once;
+            control.OnFilterView("v_orders", ref include);
+            Assert.False(include);
+            include = true;
+            control.OnFilterView("v_orders", ref include);
+            Assert.Equal(4, shown);
+            Assert.True(include);
         }
 
         [Fact]
