@@ -201,7 +201,7 @@ namespace ActiveQueryBuilderXControls
             // FindConnectionPoint takes the Guid by ref because of its COM signature; the value is
             // not changed here.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref v_ConnectionPointGuid, out v_CP);
-            this.m_ConnectionPoint = (System.Runtime.InteropServices.UCOMIConnectionPoint)v_CP;
+            this.m_ConnectionPoint = v_CP;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
     
