@@ -192,12 +192,12 @@ namespace ActiveQueryBuilderXControls
     
         /// <summary>
         /// Asks the control's connection point container for the connection point of the event
-        /// source interface identified by this Guid. It also starts a fresh, empty sink list.
+        /// source interface IActiveQueryBuilderXEvents. It also starts a fresh, empty sink list.
         /// </summary>
         private void Init()
         {
             System.Runtime.InteropServices.UCOMIConnectionPoint v_CP = null;
-            System.Guid v_ConnectionPointGuid = new System.Guid(new byte[] {34, 128, 166, 27, 170, 74, 100, 75, 140, 134, 239, 62, 144, 128, 74, 102});
+            System.Guid v_ConnectionPointGuid = typeof(IActiveQueryBuilderXEvents).GUID;
             // FindConnectionPoint takes the Guid by ref because of its COM signature; the value is
             // not changed here.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref v_ConnectionPointGuid, out v_CP);
