@@ -882,13 +882,13 @@ namespace ActiveQueryBuilderXControls
         }
     
         /// <summary>
-        /// param1 must implement UCOMIConnectionPointContainer, or the cast throws
+        /// control must implement UCOMIConnectionPointContainer, or the cast throws
         /// InvalidCastException. No connection is made until the first handler is added.
         /// </summary>
-        public IActiveQueryBuilderXEvents_EventProvider(object param1)
+        public IActiveQueryBuilderXEvents_EventProvider(object control)
             : base()
         {
-            this.m_ConnectionPointContainer = (System.Runtime.InteropServices.UCOMIConnectionPointContainer)param1;
+            this.m_ConnectionPointContainer = (System.Runtime.InteropServices.UCOMIConnectionPointContainer)control;
         }
     
         /// <summary>
